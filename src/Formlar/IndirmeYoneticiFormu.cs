@@ -113,6 +113,9 @@ namespace QuantumServisControl.Formlar
                 if (!Cts.IsCancellationRequested) Cts.Cancel();
             };
             bottom.Controls.Add(_btnCancel);
+            // Docking runs from the last added control; the grid fills what the header and the
+            // bottom panel leave, so the header no longer covers its column titles.
+            _grid.BringToFront();
         }
 
         internal void SetHeader(string text)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using QuantumServisControl.Formlar;
 
 namespace QuantumServisControl.ServisKurulum
 {
@@ -397,6 +398,25 @@ namespace QuantumServisControl.ServisKurulum
         private static List<KayitliServis> KesfetAyarJsonlardan()
         {
             var list = new List<KayitliServis>();
+            foreach (var jsonPath in AyarJsonDosyalari())
+            {
+                var file = Path.GetFileNameWithoutExtension(jsonPath);
+                if (string.IsNullOrWhiteSpace(file) || !file.EndsWith("_Ayar", StringComparison.OrdinalIgnoreCase))
+                    continue;
+                // The service name is the file name minus the "_Ayar" suffix;
+                // "QuantumBankService_006_Ayar" gives "QuantumBankService_006".
+                var serviceName = file.Substring(0, file.Length - "_Ayar".Length).Trim();
+                if (!QuantumServisAdiMi(serviceName))
+                    continue;
+
+                list.Add(AyarJsondanKayit(serviceName, jsonPath));
+            }
+            return list;
+        }
+
+        /// <summary>Servis klasörlerindeki Ayarlar\*_Ayar.json dosyaları.</summary>
+        private static IEnumerable<string> AyarJsonDosyalari()
+        {
             foreach (var klasor in ServisKlasorleri)
             {
                 var ayarDir = Path.Combine(Kok(), klasor, "Ayarlar");
@@ -412,20 +432,40 @@ namespace QuantumServisControl.ServisKurulum
                     continue;
                 }
                 foreach (var jsonPath in files)
-                {
-                    var file = Path.GetFileNameWithoutExtension(jsonPath);
-                    if (string.IsNullOrWhiteSpace(file) || !file.EndsWith("_Ayar", StringComparison.OrdinalIgnoreCase))
-                        continue;
-                    // The service name is the file name minus the "_Ayar" suffix;
-                    // "QuantumBankService_006_Ayar" gives "QuantumBankService_006".
-                    var serviceName = file.Substring(0, file.Length - "_Ayar".Length).Trim();
-                    if (!QuantumServisAdiMi(serviceName))
-                        continue;
+                    yield return jsonPath;
+            }
+        }
 
-                    list.Add(AyarJsondanKayit(serviceName, jsonPath));
+        /// <summary>
+        /// Servis ayar dosyalarının Sirketler listelerindeki şirketler, kod başına bir kayıt; ad, adı
+        /// olan ilk kayıttan alınır. Kurulum penceresinin şirket listesi ve Yenile düğmesi bunu okur.
+        /// </summary>
+        internal static List<ServisKurulumSecimi.SirketSecimi> AyarJsonSirketleri()
+        {
+            var map = new Dictionary<string, ServisKurulumSecimi.SirketSecimi>(StringComparer.OrdinalIgnoreCase);
+            foreach (var jsonPath in AyarJsonDosyalari())
+            {
+                try
+                {
+                    var arr = JObject.Parse(File.ReadAllText(jsonPath))["Sirketler"] as JArray;
+                    foreach (var s in arr?.OfType<JObject>() ?? Enumerable.Empty<JObject>())
+                    {
+                        var kod = ((string)s["SirketKodu"] ?? string.Empty).Trim();
+                        if (kod.Length == 0)
+                            continue;
+                        ServisKurulumSecimi.SirketSecimi sirket;
+                        if (!map.TryGetValue(kod, out sirket))
+                            map[kod] = sirket = new ServisKurulumSecimi.SirketSecimi { SirketKodu = kod };
+                        if (string.IsNullOrWhiteSpace(sirket.SirketAdi))
+                            sirket.SirketAdi = ((string)s["SirketAdi"])?.Trim();
+                    }
+                }
+                catch
+                {
+                    // bozuk json — atlanır
                 }
             }
-            return list;
+            return map.Values.ToList();
         }
 
         private static KayitliServis AyarJsondanKayit(string serviceName, string jsonYolu)
