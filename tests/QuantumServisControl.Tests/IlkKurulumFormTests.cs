@@ -11,13 +11,13 @@ namespace QuantumServisControl.Tests
 {
     public class IlkKurulumFormTests : KlasorTesti
     {
-        private readonly string _settings = Path.GetTempFileName();
-        private readonly string _lisans = Path.GetTempFileName();
+        private readonly string _settings;
+        private readonly string _lisans;
 
         public IlkKurulumFormTests()
         {
-            File.WriteAllText(_settings, "sunucu=1");
-            File.WriteAllBytes(_lisans, new byte[] { 1, 2, 3 });
+            _settings = GeciciDosya("sunucu=1");
+            _lisans = GeciciDosya("lisans");
         }
 
         /// <summary>Kullanıcı gibi doldurup Kaydet'e basar; formu döner.</summary>
@@ -50,7 +50,7 @@ namespace QuantumServisControl.Tests
             Assert.Equal("metadata=res://*/ErpEntityModel.csdl|res://*/ErpEntityModel.ssdl|res://*/ErpEntityModel.msl;provider=System.Data.SqlClient;provider connection string=\"Data Source=.;Initial Catalog=Erp;User Id=sa;Password=gizli123\"",
                 (string)add.Attribute("connectionString"));
             Assert.Equal("sunucu=1", File.ReadAllText(Yol("Ayarlar", "settings.cfg")));
-            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Yol("Ayarlar", "SettingsLicanseNew.dll")));
+            Assert.Equal("lisans", File.ReadAllText(Yol("Ayarlar", "SettingsLicanseNew.dll")));
             var loglar = Directory.GetFiles(Yol("Logs")).Select(File.ReadAllText).ToList();
             Assert.Contains(loglar, l => l.Contains("Password=***"));
             Assert.DoesNotContain(loglar, l => l.Contains("gizli123"));

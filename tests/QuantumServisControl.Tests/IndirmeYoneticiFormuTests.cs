@@ -18,29 +18,31 @@ namespace QuantumServisControl.Tests
         [Fact]
         public void Satir_IlerlemesiIleGosterilir_IptalEdilir()
         {
-            var form = new IndirmeYoneticiFormu(null);
-            form.Show();
-            var item = form.AddItem("QuantumErpServisi.zip", "http://127.0.0.1/QuantumErpServisi.zip");
+            using (var form = new IndirmeYoneticiFormu(null))
+            {
+                form.Show();
+                var item = form.AddItem("QuantumErpServisi.zip", "http://127.0.0.1/QuantumErpServisi.zip");
 
-            form.UpdateItemProgress(item, 3145728, 12582912, "İndiriliyor");
-            form.UpdateOverall(3145728, 12582912);
+                form.UpdateItemProgress(item, 3145728, 12582912, "İndiriliyor");
+                form.UpdateOverall(3145728, 12582912);
 
-            var grid = Alan<GridControl>(form, "_grid");
-            var satir = grid.Rows[0];
-            Assert.Single(grid.Rows);
-            Assert.Equal("QuantumErpServisi.zip", satir.Cells["FileName"].Value);
-            Assert.Equal(25, satir.Cells["Progress"].Value);
-            Assert.Equal("3.00 / 12.00 MB", satir.Cells["TotalData"].Value);
-            Assert.Equal("0 KB/s", satir.Cells["Speed"].Value);
-            Assert.Equal("İndiriliyor", satir.Cells["Status"].Value);
-            Assert.Equal(25, Alan<ProgressBarControl>(form, "_overall").Position);
+                var grid = Alan<GridControl>(form, "_grid");
+                var satir = grid.Rows[0];
+                Assert.Single(grid.Rows);
+                Assert.Equal("QuantumErpServisi.zip", satir.Cells["FileName"].Value);
+                Assert.Equal(25, satir.Cells["Progress"].Value);
+                Assert.Equal("3.00 / 12.00 MB", satir.Cells["TotalData"].Value);
+                Assert.Equal("0 KB/s", satir.Cells["Speed"].Value);
+                Assert.Equal("İndiriliyor", satir.Cells["Status"].Value);
+                Assert.Equal(25, Alan<ProgressBarControl>(form, "_overall").Position);
 
-            form.MarkDone(item, true);
-            Assert.Equal("Bitti", satir.Cells["Status"].Value);
-            Assert.Equal(100, satir.Cells["Progress"].Value);
+                form.MarkDone(item, true);
+                Assert.Equal("Bitti", satir.Cells["Status"].Value);
+                Assert.Equal(100, satir.Cells["Progress"].Value);
 
-            Alan<SimpleButton>(form, "_btnCancel").PerformClick();
-            Assert.True(form.Cts.IsCancellationRequested);
+                Alan<SimpleButton>(form, "_btnCancel").PerformClick();
+                Assert.True(form.Cts.IsCancellationRequested);
+            }
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace QuantumServisControl.Tests
         [Fact]
         public void Cakisma_YalnizcaBaskaKurulumunVarOlanExesiSayilir()
         {
-            var baskaExe = Path.GetTempFileName();
+            var baskaExe = GeciciDosya("exe");
             var buKurulum = Yol("QuantumErpServisi", "QuantumErpServisi.exe");
             using (WindowsServisi("QuantumErpService_T1", "\"" + buKurulum + "\" -servis"))
             using (WindowsServisi("QuantumErpService_T2", baskaExe))

@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
@@ -19,6 +20,7 @@ namespace QuantumServisControl.Tests
     public class ProgramTests : KlasorTesti
     {
         private IndirmeYoneticiFormu _indirme;
+        private readonly ManualResetEventSlim _indirmeGoruldu = new ManualResetEventSlim();
 
         public ProgramTests()
         {
@@ -37,7 +39,11 @@ namespace QuantumServisControl.Tests
                     Alan<SimpleButton>(ekle, "btnTumunuSec").PerformClick();
                     Alan<SimpleButton>(ekle, "btnOk").PerformClick();
                 }
-                _indirme = form as IndirmeYoneticiFormu ?? _indirme;
+                if (form is IndirmeYoneticiFormu)
+                {
+                    _indirme = (IndirmeYoneticiFormu)form;
+                    _indirmeGoruldu.Set();
+                }
             });
         }
 
@@ -72,7 +78,7 @@ namespace QuantumServisControl.Tests
         public void BaskaKurulumunServisAdi_HicbirSeyKurmaz()
         {
             Directory.CreateDirectory(Yol("QuantumErpServisi"));
-            using (KurulumKlasoruTests.WindowsServisi("QuantumErpService_001", Path.GetTempFileName()))
+            using (KurulumKlasoruTests.WindowsServisi("QuantumErpService_001", GeciciDosya("exe")))
                 ErpKur();
 
             Assert.Null(Ayar("QuantumErpService_001"));
@@ -97,6 +103,8 @@ namespace QuantumServisControl.Tests
                 Task.Run(() =>
                 {
                     var istek = dinleyici.GetContext();
+                    // Cevap, test indirme penceresini gördükten sonra verilir.
+                    _indirmeGoruldu.Wait(10000);
                     if (zip != null && istek.Request.Url.AbsolutePath == "/QuantumErpServisi.zip")
                         istek.Response.OutputStream.Write(zip, 0, zip.Length);
                     else

@@ -11,8 +11,15 @@ using Sirket = QuantumServisControl.Formlar.ServisKurulumSecimi.SirketSecimi;
 
 namespace QuantumServisControl.Tests
 {
-    public class ServisEkleFormTests
+    public class ServisEkleFormTests : IDisposable
     {
+        private ServisEkleForm _form;
+
+        public void Dispose()
+        {
+            _form?.Dispose();
+        }
+
         private static List<Sirket> Sirketler()
         {
             return new List<Sirket>
@@ -23,12 +30,12 @@ namespace QuantumServisControl.Tests
             };
         }
 
-        private static ServisEkleForm Ac(int tur, Func<List<Sirket>> kaynak = null)
+        private ServisEkleForm Ac(int tur, Func<List<Sirket>> kaynak = null)
         {
-            var form = new ServisEkleForm(Sirketler(), kaynak, null);
-            form.Show();
-            Alan<ComboBoxEdit>(form, "cmbServisTipi").SelectedIndex = tur;
-            return form;
+            _form = new ServisEkleForm(Sirketler(), kaynak, null);
+            _form.Show();
+            Alan<ComboBoxEdit>(_form, "cmbServisTipi").SelectedIndex = tur;
+            return _form;
         }
 
         private static void Tikla(Form form, string dugme)

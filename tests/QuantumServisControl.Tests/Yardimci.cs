@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,9 +57,11 @@ namespace QuantumServisControl.Tests
         }
     }
 
-    /// <summary>Program klasörüne yazılanları testten önce ve sonra siler.</summary>
+    /// <summary>Program klasörüne yazılanları testten önce ve sonra, testin geçici dosyalarını sonra siler.</summary>
     public abstract class KlasorTesti : IDisposable
     {
+        private readonly List<string> _geciciDosyalar = new List<string>();
+
         protected KlasorTesti()
         {
             Temizle();
@@ -67,6 +70,16 @@ namespace QuantumServisControl.Tests
         public void Dispose()
         {
             Temizle();
+            _geciciDosyalar.ForEach(File.Delete);
+        }
+
+        /// <summary>Program klasörünün dışında, test bitince silinen bir dosya.</summary>
+        protected string GeciciDosya(string icerik)
+        {
+            var yol = Path.GetTempFileName();
+            File.WriteAllText(yol, icerik);
+            _geciciDosyalar.Add(yol);
+            return yol;
         }
 
         private static void Temizle()
