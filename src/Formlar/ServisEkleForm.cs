@@ -380,6 +380,14 @@ namespace QuantumServisControl.Formlar
         private void RebuildSirketCheckboxes()
         {
             flowSirketler.SuspendLayout();
+            // Old cards are disposed with their checkboxes' own fonts, so a refresh leaves no
+            // window handles or GDI objects behind.
+            foreach (Control eski in flowSirketler.Controls.Cast<Control>().ToList())
+            {
+                List<Font> fontlar = eski.Controls.OfType<CheckEdit>().Select(c => c.Font).ToList();
+                eski.Dispose();
+                fontlar.ForEach(f => f.Dispose());
+            }
             flowSirketler.Controls.Clear();
             _sirketCheckBoxes.Clear();
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
@@ -122,9 +123,12 @@ namespace QuantumServisControl.ServisKurulum
                     return t.Substring(1, end - 1);
                 return t.Trim('"');
             }
+            // An unquoted path ends at the first ".exe" followed by a space or the end, so
+            // "C:\a b\s.exe -x" gives "C:\a b\s.exe"; without one it is cut at the first space.
+            var exe = Regex.Match(t, @"^.+?\.exe(?=\s|$)", RegexOptions.IgnoreCase);
+            if (exe.Success)
+                return exe.Value;
             var sp = t.IndexOf(' ');
-            // Unquoted paths are cut at the first space, so an unquoted path containing spaces is
-            // shortened to its first word.
             return sp > 0 ? t.Substring(0, sp) : t;
         }
 
