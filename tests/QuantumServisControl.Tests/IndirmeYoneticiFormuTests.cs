@@ -48,25 +48,27 @@ namespace QuantumServisControl.Tests
         [Fact]
         public void Ilerleme_SinirlanirVeHataSatiriDegeriniKorur()
         {
-            var form = new IndirmeYoneticiFormu(null);
-            var item = form.AddItem("a.zip", "u");
+            using (var form = new IndirmeYoneticiFormu(null))
+            {
+                var item = form.AddItem("a.zip", "u");
 
-            form.UpdateItemProgress(item, 300, 100, null);
-            Assert.Equal(100, item.Progress);
-            Assert.Equal("Bekliyor", item.Status);
-            form.UpdateItemProgress(item, -5, 100, "x");
-            Assert.Equal(0, item.Progress);
-            form.UpdateItemProgress(item, 1572864, null, "x");
-            Assert.Equal(0, item.Progress);
-            Assert.Equal("1.50 / -", item.TotalData);
+                form.UpdateItemProgress(item, 300, 100, null);
+                Assert.Equal(100, item.Progress);
+                Assert.Equal("Bekliyor", item.Status);
+                form.UpdateItemProgress(item, -5, 100, "x");
+                Assert.Equal(0, item.Progress);
+                form.UpdateItemProgress(item, 1572864, null, "x");
+                Assert.Equal(0, item.Progress);
+                Assert.Equal("1.50 / -", item.TotalData);
 
-            form.UpdateItemProgress(item, 40, 100, "x");
-            item.Speed = "5 KB/s";
-            form.MarkDone(item, false, "zaman aşımı");
-            Assert.Equal(40, item.Progress);
-            Assert.Equal("0 KB/s", item.Speed);
-            Assert.Equal("Hata: zaman aşımı", item.Status);
-            Assert.Equal("!", item.Action);
+                form.UpdateItemProgress(item, 40, 100, "x");
+                item.Speed = "5 KB/s";
+                form.MarkDone(item, false, "zaman aşımı");
+                Assert.Equal(40, item.Progress);
+                Assert.Equal("0 KB/s", item.Speed);
+                Assert.Equal("Hata: zaman aşımı", item.Status);
+                Assert.Equal("!", item.Action);
+            }
         }
     }
 }
