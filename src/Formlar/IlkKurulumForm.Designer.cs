@@ -16,7 +16,7 @@ namespace QuantumServisControl.Formlar
         private void InitializeComponent()
         {
             this.panelHeader = new System.Windows.Forms.Panel();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picLogo = new System.Windows.Forms.PictureBox();
             this.lblBaslik = new DevExpress.XtraEditors.LabelControl();
             this.lblAciklama = new DevExpress.XtraEditors.LabelControl();
             this.groupConnectionString = new DevExpress.XtraEditors.GroupControl();
@@ -33,7 +33,7 @@ namespace QuantumServisControl.Formlar
             this.btnKaydet = new DevExpress.XtraEditors.SimpleButton();
             this.btnIptal = new DevExpress.XtraEditors.SimpleButton();
             this.panelHeader.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupConnectionString)).BeginInit();
             this.groupConnectionString.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtConnectionString.Properties)).BeginInit();
@@ -49,7 +49,7 @@ namespace QuantumServisControl.Formlar
             // panelHeader
             // 
             this.panelHeader.BackColor = System.Drawing.Color.FromArgb(15, 40, 75);
-            this.panelHeader.Controls.Add(this.pictureBox1);
+            this.panelHeader.Controls.Add(this.picLogo);
             this.panelHeader.Controls.Add(this.lblBaslik);
             this.panelHeader.Controls.Add(this.lblAciklama);
             this.panelHeader.Dock = System.Windows.Forms.DockStyle.Top;
@@ -58,15 +58,15 @@ namespace QuantumServisControl.Formlar
             this.panelHeader.Size = new System.Drawing.Size(991, 120);
             this.panelHeader.TabIndex = 0;
             // 
-            // pictureBox1
+            // picLogo
             // 
-            this.pictureBox1.Image = global::QuantumServisControl.Properties.Resources.Logo;
-            this.pictureBox1.Location = new System.Drawing.Point(14, 25);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(100, 83);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 3;
-            this.pictureBox1.TabStop = false;
+            this.picLogo.Image = global::QuantumServisControl.Properties.Resources.Logo;
+            this.picLogo.Location = new System.Drawing.Point(14, 25);
+            this.picLogo.Name = "picLogo";
+            this.picLogo.Size = new System.Drawing.Size(100, 83);
+            this.picLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.picLogo.TabIndex = 3;
+            this.picLogo.TabStop = false;
             // 
             // lblBaslik
             // 
@@ -317,7 +317,7 @@ namespace QuantumServisControl.Formlar
             this.Load += new System.EventHandler(this.IlkKurulumForm_Load);
             this.panelHeader.ResumeLayout(false);
             this.panelHeader.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupConnectionString)).EndInit();
             this.groupConnectionString.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtConnectionString.Properties)).EndInit();
@@ -349,7 +349,7 @@ namespace QuantumServisControl.Formlar
         private DevExpress.XtraEditors.SimpleButton btnLisansDosyasiSec;
         private DevExpress.XtraEditors.SimpleButton btnKaydet;
         private DevExpress.XtraEditors.SimpleButton btnIptal;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox picLogo;
         private DevExpress.XtraEditors.MemoEdit txtSettingsOnizleme;
     }
 }
